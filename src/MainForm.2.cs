@@ -11,11 +11,6 @@ using System.Windows.Forms;
 using Microsoft.Win32;
 using MetroFramework;
 using MetroFramework.Controls;
-using MetroFramework.Animation;
-using MetroFramework.Drawing;
-using MetroFramework.Interfaces;
-using MetroFramework.Native;
-using MetroFramework.Components;
 using System.Windows.Forms.DataVisualization.Charting;
 using MetroFramework.Forms;
 using OpenLibSys;
@@ -181,6 +176,14 @@ namespace Ryzen_DRAM_Calculator_1._5._0 {
         this.ols.Dispose();
     }
 
+        void ReadTimings_BTN(object sender, EventArgs e) {
+            MEMbench_RTC();
+        }
+
+
+        OpenLibSys.Ols ols;
+        System.Diagnostics.PerformanceCounter modifiedCounter, standbyCoreCounter, standbyNormalCounter, standbyReserveCounter,
+            freeCounter, availableCounter;
 
         public System.UInt64 ModifiedBytes { get; private set; }
         public System.UInt64 InUseBytes    { get; private set; }
@@ -710,6 +713,138 @@ namespace Ryzen_DRAM_Calculator_1._5._0 {
            double dblvrec = double.Parse(vdramrec.Text.Replace(',', '.'));
            // Example: vdramrec 1.35 gives 1.34. Unlike VTTDDR, a parse failure here throws.
            vdrammin.Text = (dblvrec - 0.01) + "";
+        }
+
+         /// <summary>
+         /// The upper voltage bounds beside v_drammin's lower one, each the matching voltage plus
+         /// its margin.
+         /// </summary>
+         public void Advanced(double recMargin, double altMargin) {
+           vdrammax.Text = (double.Parse(vdramrec.Text.Replace(',', '.')) + recMargin) + "";
+           vdramaltmax.Text = (double.Parse(vdramalt.Text.Replace(',', '.')) + altMargin) + "";
+        }
+
+         public void SOC() {
+            soc.Text = frequency <= 3266.0 ? "1.000" : frequency <= 3533.0 ? "1.050" : "1.100";
+        }
+
+         /// <summary>
+         /// Gear-down mode works on even values, so with it enabled an odd tCL, tCWL, tWR or tRTP
+         /// is shown one higher.
+         /// </summary>
+         public void GDM_CHANGE() {
+            if (geardown.Text != "Enabled") {
+                return;
+            }
+            foreach (TextBox box in new TextBox[] { tcl, tcwl, twr, trtp }) {
+                int cycles;
+                if (int.TryParse(box.Text, out cycles) && cycles % 2 == 1) {
+                    box.Text = (cycles + 1) + "";
+                }
+            }
+        }
+
+         /// <summary>
+         /// Single rank with one or two modules gets the lighter termination, dual rank or four
+         /// modules the heavier one.
+         /// </summary>
+         public void Termination() {
+            bool light = MR.SelectedIndex == 0 && DIMM.SelectedIndex != 2;
+            procodt.Text = light ? "53.3 Ohm" : "60 Ohm";
+            rttnom.Text = light ? "Disabled" : "RZQ/7";
+            rttwr.Text = "RZQ/3";
+            rttpark.Text = light ? "RZQ/5" : "RZQ/1";
+        }
+
+        double frequency;
+        double tCLns, tRCDWRns, tRCDRDns, tRPns, tRASns, tRCns, tRRDSns, tRRDLns, tFAWns, tWTRSns, tWTRLns, tWRns,
+            tRDRDSCLns, tWRWRSCLns, tRTPns, tRDWRns, tWRRDns, tWRWRSDns, tRDRDSDns, tCKEns;
+
+        public void ParseManualSetting() {
+            frequency = double.Parse(FREQ.Text);
+        }
+
+        /// <summary>
+        /// Reads the nanosecond boxes, swapping the comma typed by the key filters back to '.' as
+        /// VTTDDR does.
+        /// </summary>
+        public void ParsePresets() {
+            tCLns = double.Parse(TCLin.Text.Replace(',', '.'));
+            tRCDWRns = double.Parse(TRCDWRin.Text.Replace(',', '.'));
+            tRCDRDns = double.Parse(TRCDRDin.Text.Replace(',', '.'));
+            tRPns = double.Parse(TRPin.Text.Replace(',', '.'));
+            tRASns = double.Parse(TRASin.Text.Replace(',', '.'));
+            tRCns = double.Parse(TRCin.Text.Replace(',', '.'));
+            tRRDSns = double.Parse(TRRDSin.Text.Replace(',', '.'));
+            tRRDLns = double.Parse(TRRDLin.Text.Replace(',', '.'));
+            tFAWns = double.Parse(TFAWin.Text.Replace(',', '.'));
+        }
+
+        /// <summary>
+        /// Converts the user's nanoseconds to cycles as the MT index 2 and 3 paths do; the
+        /// parameters make the choices those two paths differ on.
+        /// </summary>
+        public void Debug_profile(bool tRCFromTRASPlusTCL, double tCLAdded, double tRCDAdded, double tRPAdded, double tRRDAdded,
+            bool show15As16, bool roundTRASAndTRCToEven, double tRASAdded, double tRCAdded, bool tFAWFromTRRDS,
+            double tRDRDSCL, double tWRWRSCL, double tRFC, double tRFCalt, bool gearDown, bool powerDown) {
+            this.ParsePresets();
+            tCLns = (int)(tCLns / 2000.0 * frequency + tCLAdded);
+            tRCDWRns = (int)(tRCDWRns / 2000.0 * frequency + tRCDAdded);
+            tRCDRDns = (int)(tRCDRDns / 2000.0 * frequency + tRCDAdded);
+            tRPns = (int)(tRPns / 2000.0 * frequency + tRPAdded);
+            tcl.Text = (show15As16 && tCLns == 15.0 ? 16.0 : tCLns) + "";
+            trcdwr.Text = (show15As16 && tRCDWRns == 15.0 ? 16.0 : tRCDWRns) + "";
+            trcdrd.Text = (show15As16 && tRCDRDns == 15.0 ? 16.0 : tRCDRDns) + "";
+            trp.Text = (show15As16 && tRPns == 15.0 ? 16.0 : tRPns) + "";
+            tRASns = (int)(tRASns / 2000.0 * frequency + tRASAdded);
+            if (roundTRASAndTRCToEven && tRASns % 2.0 != 0.0) {
+                tRASns += 1.0;
+            }
+            tras.Text = tRASns + "";
+            tRCns = tRCFromTRASPlusTCL ? tRASns + tCLns : (int)(tRCns / 2000.0 * frequency + tRCAdded);
+            if (roundTRASAndTRCToEven && tRCns % 2.0 != 0.0) {
+                tRCns += 1.0;
+            }
+            trc.Text = tRCns + "";
+            trrds.Text = (int)(tRRDSns / 2000.0 * frequency + tRRDAdded) + "";
+            trrdl.Text = (int)(tRRDLns / 2000.0 * frequency + tRRDAdded) + "";
+            tfaw.Text = (tFAWFromTRRDS ? (int)(tRRDSns / 2000.0 * frequency) * 4 : (int)(tFAWns / 2000.0 * frequency)) + "";
+            twtrs.Text = (int)(2.5 / 2000.0 * frequency) + "";
+            twtrl.Text = (int)(7.5 / 2000.0 * frequency) + "";
+            twr.Text = "12";
+            trdrd.Text = (int)(tRDRDSCL / 2000.0 * frequency) + "";
+            twrwr.Text = (int)(tWRWRSCL / 2000.0 * frequency) + "";
+            this.TRFC(tRFC);
+            this.TRFCalt(tRFCalt);
+            tcwl.Text = tCLns + "";
+            trtp.Text = (int)(7.5 / 2000.0 * frequency) + "";
+            trdwr.Text = (int)(4.15 / 2000.0 * frequency) + "";
+            twrrd.Text = (int)(2.25 / 2000.0 * frequency) + "";
+            twrwrsd.Text = (int)(4.5 / 2000.0 * frequency) + "";
+            twrwrdd.Text = twrwrsd.Text;
+            trdrdsd.Text = (int)(3.125 / 2000.0 * frequency) + "";
+            trdrddd.Text = trdrdsd.Text;
+            tcke.Text = (int)(5.0 / 2000.0 * frequency) + "";
+            geardown.Text = gearDown ? "Enabled" : "Disabled";
+            powerdown.Text = powerDown ? "Enabled" : "Disabled";
+        }
+
+        /// <summary>
+        /// Empties every text box directly inside the parent.
+        /// </summary>
+        public void ClearConrols(Control parent) {
+            foreach (Control control in parent.Controls) {
+                if (control is TextBox) {
+                    control.Text = string.Empty;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Empties the calculated values, so a refused combination leaves no stale ones.
+        /// </summary>
+        public void ErrorClearGroupbox() {
+            ClearConrols(groupBox1);
         }
 
 

@@ -2,17 +2,19 @@ using System;
 using System.Management;
 using System.Security.Cryptography;
 using System.Windows.Forms;
-using HCIMemTestController;
 using MetroFramework;
 using MetroFramework.Controls;
 using MetroFramework.Forms;
 using Microsoft.VisualBasic;
-using Ryzen_DRAM_Calculator_1._5._0.Properties;
 
 namespace Ryzen_DRAM_Calculator_1._5._0
 {
 	public partial class MainForm : MetroForm
 	{
+		public MainForm()
+		{
+			InitializeComponent();
+		}
 
 		private void Calculate_FAST_BTN(object sender, EventArgs e)
 		{
