@@ -1,0 +1,46 @@
+using Xunit;
+
+public class CalculatorsTests {
+    [Theory]
+    [InlineData("vttddrCalcButton", "vttddrClearButton", "VTTDDRCALC=1,35", "metroLabelVTTDDRResult=0.6735 metroLabel147=0.675 metroLabel145=0.678")]
+    [InlineData("dramCalcButton", "dramClearButton", "DRAMCALC=0,675", "metroLabelDRAMVoltResult=1.3515")]
+    [InlineData("trfcCalcButton", "trfcClearButton", "TRFC_FREQ=3200 TRFC_NS=350", "atrfc1=560 atrfc2=416 atrfc4=256 trefimin=8400 trefimax=33600")]
+    [InlineData("rtlIolButton", "rtlIolClearButton", "Intel1=1600 Intel2=7", "Intel3=31 Intel4=3 Intel5=21")]
+    public void CalculatorComputesAsksForEmptyInputAndClears(string calculate, string clear, string inputs, string results) {
+        using (var ui = new FormDriver()) {
+            foreach (string input in inputs.Split(' ')) {
+                ui[input.Split('=')[0]] = input.Split('=')[1];
+            }
+            ui.Click(calculate);
+            Assert.Empty(ui.Messages);
+            foreach (string result in results.Split(' ')) {
+                Assert.Equal(result.Split('=')[1], ui[result.Split('=')[0]]);
+            }
+
+            ui.Click(clear);
+            foreach (string input in inputs.Split(' ')) {
+                Assert.Equal("", ui[input.Split('=')[0]]);
+            }
+            foreach (string result in results.Split(' ')) {
+                Assert.Equal("N/A", ui[result.Split('=')[0]]);
+            }
+
+            ui.Click(calculate);
+            Assert.Equal(new[] { "Enter the values!" }, ui.Messages);
+        }
+    }
+
+    [Theory]
+    [InlineData("vttddrCalcButton", "VTTDDRCALC", "metroLabelVTTDDRResult")]
+    [InlineData("dramCalcButton", "DRAMCALC", "metroLabelDRAMVoltResult")]
+    public void VoltageCalculatorRefusesText(string calculate, string input, string result) {
+        using (var ui = new FormDriver()) {
+            ui[input] = "1a";
+            ui.Click(calculate);
+
+            Assert.Equal(new[] { "Only numbers and decimal points allowed." }, ui.Messages);
+            Assert.Equal("", ui[input]);
+            Assert.Equal("N/A", ui[result]);
+        }
+    }
+}
