@@ -180,7 +180,6 @@ namespace Ryzen_DRAM_Calculator_1._5._0 {
             MEMbench_RTC();
         }
 
-
         OpenLibSys.Ols ols;
         System.Diagnostics.PerformanceCounter modifiedCounter, standbyCoreCounter, standbyNormalCounter, standbyReserveCounter,
             freeCounter, availableCounter;
@@ -715,24 +714,24 @@ namespace Ryzen_DRAM_Calculator_1._5._0 {
            vdrammin.Text = (dblvrec - 0.01) + "";
         }
 
-         /// <summary>
-         /// The upper voltage bounds beside v_drammin's lower one, each the matching voltage plus
-         /// its margin.
-         /// </summary>
-         public void Advanced(double recMargin, double altMargin) {
-           vdrammax.Text = (double.Parse(vdramrec.Text.Replace(',', '.')) + recMargin) + "";
-           vdramaltmax.Text = (double.Parse(vdramalt.Text.Replace(',', '.')) + altMargin) + "";
+        /// <summary>
+        /// The upper voltage bounds beside v_drammin's lower one, each the matching voltage plus
+        /// its margin.
+        /// </summary>
+        public void Advanced(double recMargin, double altMargin) {
+            vdrammax.Text = (double.Parse(vdramrec.Text.Replace(',', '.')) + recMargin) + "";
+            vdramaltmax.Text = (double.Parse(vdramalt.Text.Replace(',', '.')) + altMargin) + "";
         }
 
-         public void SOC() {
+        public void SOC() {
             soc.Text = frequency <= 3266.0 ? "1.000" : frequency <= 3533.0 ? "1.050" : "1.100";
         }
 
-         /// <summary>
-         /// Gear-down mode works on even values, so with it enabled an odd tCL, tCWL, tWR or tRTP
-         /// is shown one higher.
-         /// </summary>
-         public void GDM_CHANGE() {
+        /// <summary>
+        /// Gear-down mode works on even values, so with it enabled an odd tCL, tCWL, tWR or tRTP
+        /// is shown one higher.
+        /// </summary>
+        public void GDM_CHANGE() {
             if (geardown.Text != "Enabled") {
                 return;
             }
@@ -744,11 +743,11 @@ namespace Ryzen_DRAM_Calculator_1._5._0 {
             }
         }
 
-         /// <summary>
-         /// Single rank with one or two modules gets the lighter termination, dual rank or four
-         /// modules the heavier one.
-         /// </summary>
-         public void Termination() {
+        /// <summary>
+        /// Single rank with one or two modules gets the lighter termination, dual rank or four
+        /// modules the heavier one.
+        /// </summary>
+        public void Termination() {
             bool light = MR.SelectedIndex == 0 && DIMM.SelectedIndex != 2;
             procodt.Text = light ? "53.3 Ohm" : "60 Ohm";
             rttnom.Text = light ? "Disabled" : "RZQ/7";
