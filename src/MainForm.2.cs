@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.Data;
 using System.Diagnostics;
 using System.Drawing;
+using System.Drawing.Imaging;
+using System.Globalization;
 using System.IO.Compression;
 using System.Linq;
 using System.Management;
@@ -47,10 +49,9 @@ namespace Ryzen_DRAM_Calculator_1._5._0 {
                     totalCapacity = totalCapacity + (ulong)item["Capacity"];
                 }
 
-                // Divides by 1024 twice and then by 1000, so 16 GiB (17179869184 bytes) shows as
-                // "16 GB". The integer division truncates, so anything under 1000 MiB shows as "0
-                // GB".
-                System.UInt64 DRAM_Total = (totalCapacity / 1024 / 1024 / 1000);
+                // Divides by 1024 three times, so 16 GiB (17179869184 bytes) shows as "16 GB". The
+                // integer division truncates, so anything under 1 GiB shows as "0 GB".
+                System.UInt64 DRAM_Total = (totalCapacity / 1024 / 1024 / 1024);
 
                 metroLabel241.Text = DRAM_Total.ToString() + " GB";
 
@@ -220,15 +221,17 @@ namespace Ryzen_DRAM_Calculator_1._5._0 {
         }
 
         /// <summary>
-        /// Disposes every counter created in MemoryInfo except availableCounter.
+        /// Disposes every counter created in MemoryInfo, if it ran, then the form itself.
         /// </summary>
         public void Dispose()
         {
-            this.modifiedCounter.Dispose();
-            this.standbyCoreCounter.Dispose();
-            this.standbyNormalCounter.Dispose();
-            this.standbyReserveCounter.Dispose();
-            this.freeCounter.Dispose();
+            this.modifiedCounter?.Dispose();
+            this.standbyCoreCounter?.Dispose();
+            this.standbyNormalCounter?.Dispose();
+            this.standbyReserveCounter?.Dispose();
+            this.freeCounter?.Dispose();
+            this.availableCounter?.Dispose();
+            base.Dispose();
         }
 
         /// <summary>
@@ -665,10 +668,11 @@ namespace Ryzen_DRAM_Calculator_1._5._0 {
         var bmp = getControlScreenshot(this);
         var sfd = new SaveFileDialog();
         sfd.Filter = "PNG|*.png|JPEG|*.jpg|GIF|*.gif|BMP|*.bmp";
-        // Save uses the file extension only if the path has one. The format picked in the filter
-        // does not pass a format to Save.
+        // Saves in the format picked in the filter.
         if (sfd.ShowDialog() == DialogResult.OK)
-            bmp.Save(sfd.FileName);
+            bmp.Save(sfd.FileName, new[] { ImageFormat.Png, ImageFormat.Jpeg, ImageFormat.Gif, ImageFormat.Bmp }[sfd.FilterIndex - 1]);
+        sfd.Dispose();
+        bmp.Dispose();
     }
 
 
@@ -677,10 +681,10 @@ namespace Ryzen_DRAM_Calculator_1._5._0 {
             bootdramrec.Text = vdramrec.Text;
             bootdramalt.Text = vdramalt.Text;
 
-            // The comma typed by the key filters is swapped back to '.' before parsing. The parse
-            // uses the current culture, so a '.' read as a group separator changes the value.
-            double dblvrec = double.Parse(vdramrec.Text.Replace(',', '.'));
-            double dblvalt = double.Parse(vdramalt.Text.Replace(',', '.'));
+            // The comma typed by the key filters is swapped back to '.' before parsing, and '.' is
+            // read as the decimal point whatever the culture.
+            double dblvrec = double.Parse(vdramrec.Text.Replace(',', '.'), CultureInfo.InvariantCulture);
+            double dblvalt = double.Parse(vdramalt.Text.Replace(',', '.'), CultureInfo.InvariantCulture);
 
 
             // Example: vdramrec 1.35 gives a minimum of 0.673, a maximum of 0.6765, and Vrefrec
@@ -709,7 +713,7 @@ namespace Ryzen_DRAM_Calculator_1._5._0 {
             trfcalt.Text = (int)(tRFCalt / 2000 * frequency) + "";
         }
          public void v_drammin() {
-           double dblvrec = double.Parse(vdramrec.Text.Replace(',', '.'));
+           double dblvrec = double.Parse(vdramrec.Text.Replace(',', '.'), CultureInfo.InvariantCulture);
            // Example: vdramrec 1.35 gives 1.34. Unlike VTTDDR, a parse failure here throws.
            vdrammin.Text = (dblvrec - 0.01) + "";
         }
@@ -719,8 +723,8 @@ namespace Ryzen_DRAM_Calculator_1._5._0 {
         /// its margin.
         /// </summary>
         public void Advanced(double recMargin, double altMargin) {
-            vdrammax.Text = (double.Parse(vdramrec.Text.Replace(',', '.')) + recMargin) + "";
-            vdramaltmax.Text = (double.Parse(vdramalt.Text.Replace(',', '.')) + altMargin) + "";
+            vdrammax.Text = (double.Parse(vdramrec.Text.Replace(',', '.'), CultureInfo.InvariantCulture) + recMargin) + "";
+            vdramaltmax.Text = (double.Parse(vdramalt.Text.Replace(',', '.'), CultureInfo.InvariantCulture) + altMargin) + "";
         }
 
         public void SOC() {
@@ -768,15 +772,15 @@ namespace Ryzen_DRAM_Calculator_1._5._0 {
         /// VTTDDR does.
         /// </summary>
         public void ParsePresets() {
-            tCLns = double.Parse(TCLin.Text.Replace(',', '.'));
-            tRCDWRns = double.Parse(TRCDWRin.Text.Replace(',', '.'));
-            tRCDRDns = double.Parse(TRCDRDin.Text.Replace(',', '.'));
-            tRPns = double.Parse(TRPin.Text.Replace(',', '.'));
-            tRASns = double.Parse(TRASin.Text.Replace(',', '.'));
-            tRCns = double.Parse(TRCin.Text.Replace(',', '.'));
-            tRRDSns = double.Parse(TRRDSin.Text.Replace(',', '.'));
-            tRRDLns = double.Parse(TRRDLin.Text.Replace(',', '.'));
-            tFAWns = double.Parse(TFAWin.Text.Replace(',', '.'));
+            tCLns = double.Parse(TCLin.Text.Replace(',', '.'), CultureInfo.InvariantCulture);
+            tRCDWRns = double.Parse(TRCDWRin.Text.Replace(',', '.'), CultureInfo.InvariantCulture);
+            tRCDRDns = double.Parse(TRCDRDin.Text.Replace(',', '.'), CultureInfo.InvariantCulture);
+            tRPns = double.Parse(TRPin.Text.Replace(',', '.'), CultureInfo.InvariantCulture);
+            tRASns = double.Parse(TRASin.Text.Replace(',', '.'), CultureInfo.InvariantCulture);
+            tRCns = double.Parse(TRCin.Text.Replace(',', '.'), CultureInfo.InvariantCulture);
+            tRRDSns = double.Parse(TRRDSin.Text.Replace(',', '.'), CultureInfo.InvariantCulture);
+            tRRDLns = double.Parse(TRRDLin.Text.Replace(',', '.'), CultureInfo.InvariantCulture);
+            tFAWns = double.Parse(TFAWin.Text.Replace(',', '.'), CultureInfo.InvariantCulture);
         }
 
         /// <summary>
@@ -877,9 +881,7 @@ namespace Ryzen_DRAM_Calculator_1._5._0 {
         }
 
         double npvCLK = double.Parse(Intel1.Text);
-        // Int32.Parse throws on input such as "1,5", even though ConfirmNumeric accepted it as a
-        // decimal.
-        double ipv_ipvp = Int32.Parse(Intel2.Text) * 2000 / npvCLK;
+        double ipv_ipvp = double.Parse(Intel2.Text) * 2000 / npvCLK;
 
         double result_oxyal = (8 * (1000 / npvCLK + 0.67) + ipv_ipvp) / (1000 / npvCLK);
         // The "#" format rounds to a whole number and gives an empty string for 0.
@@ -920,7 +922,7 @@ namespace Ryzen_DRAM_Calculator_1._5._0 {
         }
 
         // Example: 1.35 gives 0.6735, 0.675 and 0.678.
-        double VRAM = double.Parse(VTTDDRCALC.Text.Replace(',', '.'));
+        double VRAM = double.Parse(VTTDDRCALC.Text.Replace(',', '.'), CultureInfo.InvariantCulture);
 
         metroLabelVTTDDRResult.Text = (VRAM / 2 - 0.0015) + "";
         metroLabel147.Text = (VRAM / 2) + "";
@@ -955,7 +957,7 @@ namespace Ryzen_DRAM_Calculator_1._5._0 {
             return;
         }
 
-        double VRAM = double.Parse(DRAMCALC.Text.Replace(',', '.'));
+        double VRAM = double.Parse(DRAMCALC.Text.Replace(',', '.'), CultureInfo.InvariantCulture);
 
         // Example: 0.675 gives 1.3515.
         metroLabelDRAMVoltResult.Text = (VRAM * 2 + 0.0015) + "";
@@ -984,9 +986,14 @@ private void TRFC_Calc_BTN(object sender, EventArgs e) {
             return;
         }
 
-        // Neither field is validated as numeric, so non-numeric input makes double.Parse throw.
-        double dblns = double.Parse(TRFC_NS.Text.Replace(',', '.'));
-        double dbltrfc = double.Parse(TRFC_FREQ.Text.Replace(',', '.'));
+        if (!ConfirmNumeric(TRFC_NS.Text) || !ConfirmNumeric(TRFC_FREQ.Text)) {
+            MessageBox.Show("Only numbers and decimal points allowed.", "Bad Input",
+          MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            return;
+        }
+
+        double dblns = double.Parse(TRFC_NS.Text.Replace(',', '.'), CultureInfo.InvariantCulture);
+        double dbltrfc = double.Parse(TRFC_FREQ.Text.Replace(',', '.'), CultureInfo.InvariantCulture);
 
         // Example: 350 ns at 3200 gives 560. atrfc2 then gives 560 / 1.346, which rounds to 416,
         // and atrfc4 divides that again by 1.625, which rounds to 256.

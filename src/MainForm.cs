@@ -2983,7 +2983,7 @@ namespace Ryzen_DRAM_Calculator_1._5._0
 								trtp.Text = "8";
 								trdwr.Text = "8";
 							}
-							else if (frequency >= 3601.0 && frequency < 3733.0)
+							else if (frequency >= 3601.0 && frequency <= 3733.0)
 							{
 								tcl.Text = "16";
 								tcwl.Text = "16";

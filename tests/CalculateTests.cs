@@ -152,4 +152,18 @@ public class CalculateTests {
             Assert.Equal("14", ui["tcl"]);
         }
     }
+
+    [Fact]
+    public void BandTopFrequencyTakesItsOwnBand() {
+        using (var ui = new FormDriver()) {
+            ui.Pick("MT", 9);
+            ui.Pick("profileversion", 2);
+            ui.Pick("FREQ", 15);
+            ui.Click("calculateFastButton");
+
+            Assert.Empty(ui.Messages);
+            Assert.Equal(new[] { "16", "22", "8" }, new[] { ui["tcwl"], ui["trcdrd"], ui["trdwr"] });
+            Assert.Equal("1.420", ui["vdramrec"]);
+        }
+    }
 }

@@ -1,3 +1,4 @@
+using System.Globalization;
 using Xunit;
 
 public class CalculatorsTests {
@@ -6,6 +7,7 @@ public class CalculatorsTests {
     [InlineData("dramCalcButton", "dramClearButton", "DRAMCALC=0,675", "metroLabelDRAMVoltResult=1.3515")]
     [InlineData("trfcCalcButton", "trfcClearButton", "TRFC_FREQ=3200 TRFC_NS=350", "atrfc1=560 atrfc2=416 atrfc4=256 trefimin=8400 trefimax=33600")]
     [InlineData("rtlIolButton", "rtlIolClearButton", "Intel1=1600 Intel2=7", "Intel3=31 Intel4=3 Intel5=21")]
+    [InlineData("rtlIolButton", "rtlIolClearButton", "Intel1=1600 Intel2=7.5", "Intel3=32 Intel4=3 Intel5=21")]
     public void CalculatorComputesAsksForEmptyInputAndClears(string calculate, string clear, string inputs, string results) {
         using (var ui = new FormDriver()) {
             foreach (string input in inputs.Split(' ')) {
@@ -41,6 +43,39 @@ public class CalculatorsTests {
             Assert.Equal(new[] { "Only numbers and decimal points allowed." }, ui.Messages);
             Assert.Equal("", ui[input]);
             Assert.Equal("N/A", ui[result]);
+        }
+    }
+
+    [Fact]
+    public void TrfcCalculatorRefusesText() {
+        using (var ui = new FormDriver()) {
+            ui["TRFC_FREQ"] = "3200";
+            ui["TRFC_NS"] = "35o";
+            ui.Click("trfcCalcButton");
+
+            Assert.Equal(new[] { "Only numbers and decimal points allowed." }, ui.Messages);
+            Assert.Equal("N/A", ui["atrfc1"]);
+        }
+    }
+
+    [Fact]
+    public void CommaDecimalLocaleReadsTheSameValues() {
+        CultureInfo culture = CultureInfo.CurrentCulture;
+        CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+        try {
+            using (var ui = new FormDriver()) {
+                ui["VTTDDRCALC"] = "1,35";
+                ui.Click("vttddrCalcButton");
+                Assert.Equal("0,675", ui["metroLabel147"]);
+
+                ui.Pick("MT", 2);
+                ui.Pick("profileversion", 1);
+                ui.Click("calculateFastButton");
+                Assert.Equal("14", ui["tcl"]);
+                Assert.Equal("0,6875", ui["Vrefrec"]);
+            }
+        } finally {
+            CultureInfo.CurrentCulture = culture;
         }
     }
 }

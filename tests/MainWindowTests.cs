@@ -1,3 +1,4 @@
+using System;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
@@ -35,6 +36,14 @@ public class MainWindowTests {
             using (var bitmap = (System.Drawing.Bitmap)ui.Call("getControlScreenshot", ui.Form)) {
                 Assert.Equal(ui.Form.Size, bitmap.Size);
             }
+        }
+    }
+
+    [Fact]
+    public void DisposingThroughIDisposableDisposesTheForm() {
+        using (var ui = new FormDriver()) {
+            ((IDisposable)ui.Form).Dispose();
+            Assert.True(ui.Form.IsDisposed);
         }
     }
 }

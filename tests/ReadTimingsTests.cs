@@ -73,6 +73,9 @@ public class ReadTimingsTests {
 
             DataRow row = ((DataTable)ui.Call("GetFileSystemCacheBytes")).Rows[0];
             Assert.Equal(new object[] { 2147483648L, 2m, 3221225472L, 3m, 1073741824L, 1m }, row.ItemArray);
+
+            ((IDisposable)ui.Form).Dispose();
+            Assert.True(ui.Form.IsDisposed);
         }
     }
 }
