@@ -195,8 +195,8 @@ namespace Ryzen_DRAM_Calculator_1._5._0 {
 
 
         /// <summary>
-        /// Creates the counters that Refresh and Dispose use. It must run before either of them, or
-        /// the fields are null.
+        /// Creates the counters that Refresh and Dispose use. It must run before Refresh, or the
+        /// fields are null.
         /// </summary>
         public void MemoryInfo()
         {
