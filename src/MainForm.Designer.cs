@@ -227,7 +227,7 @@ namespace Ryzen_DRAM_Calculator_1._5._0
 			this.metroLabel92 = new MetroLabel();
 			this.GDMbench = new MetroLabel();
 			this.metroLabel93 = new MetroLabel();
-			this.Preamble2Tbecnh = new MetroLabel();
+			this.CommandRatebench = new MetroLabel();
 			this.readTimingsButton = new MetroButton();
 			this.groupBox6 = new GroupBox();
 			this.metroLabel94 = new MetroLabel();
@@ -394,7 +394,7 @@ namespace Ryzen_DRAM_Calculator_1._5._0
 			this.metroTabPage2.Controls.Add(this.metroLabel92);
 			this.metroTabPage2.Controls.Add(this.GDMbench);
 			this.metroTabPage2.Controls.Add(this.metroLabel93);
-			this.metroTabPage2.Controls.Add(this.Preamble2Tbecnh);
+			this.metroTabPage2.Controls.Add(this.CommandRatebench);
 			this.metroTabPage2.Controls.Add(this.readTimingsButton);
 			this.metroTabPage2.Location = new Point(4, 25);
 			this.metroTabPage2.Name = "metroTabPage2";
@@ -1424,9 +1424,9 @@ namespace Ryzen_DRAM_Calculator_1._5._0
 			this.metroLabel93.Name = "metroLabel93";
 			this.metroLabel93.Size = new Size(110, 19);
 			this.metroLabel93.Text = "Command rate";
-			this.Preamble2Tbecnh.Location = new Point(345, 323);
-			this.Preamble2Tbecnh.Name = "Preamble2Tbecnh";
-			this.Preamble2Tbecnh.Size = new Size(80, 19);
+			this.CommandRatebench.Location = new Point(345, 323);
+			this.CommandRatebench.Name = "CommandRatebench";
+			this.CommandRatebench.Size = new Size(80, 19);
 			this.readTimingsButton.Location = new Point(10, 350);
 			this.readTimingsButton.Name = "readTimingsButton";
 			this.readTimingsButton.Size = new Size(200, 30);
@@ -1977,7 +1977,7 @@ namespace Ryzen_DRAM_Calculator_1._5._0
 		private MetroLabel metroLabel92;
 		private MetroLabel GDMbench;
 		private MetroLabel metroLabel93;
-		private MetroLabel Preamble2Tbecnh;
+		private MetroLabel CommandRatebench;
 		private MetroButton readTimingsButton;
 		private GroupBox groupBox6;
 		private MetroLabel metroLabel94;

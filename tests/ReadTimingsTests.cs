@@ -30,7 +30,7 @@ public class ReadTimingsTests {
         using (FormDriver ui = ReadTimings(registers)) {
             Assert.Equal(new[] { "20", "20", "12", "19", "18", "16", "54" }, new[] { ui["tCLbench"], ui["tcl2"], ui["tRASbench"], ui["tRCDRDbench"], ui["tRCDWRbench"], ui["tRPbench"], ui["tRCbench"] });
             Assert.Equal(gearDown, ui["GDMbench"]);
-            Assert.Equal(commandRate, ui["Preamble2Tbecnh"]);
+            Assert.Equal(commandRate, ui["CommandRatebench"]);
             Assert.Equal(tRFC, ui["tRFCbench"]);
             Assert.Equal("16 GB", ui["metroLabel241"]);
             Assert.Equal("DRAM name TEST-3200-8G-A", ui["metroLabel240"]);
