@@ -23,13 +23,13 @@ namespace Ryzen_DRAM_Calculator_1._5._0 {
         /// Reads one 32-bit value at an address through the 0xB8/0xBC index/data pair. The two
         /// steps are not atomic, so two interleaved callers could read each other's addresses.
         /// </summary>
-        public uint ReadDword(uint value)
+        public uint ReadDword(uint address)
         {
             // Indirect PCI configuration access on bus 0, device 0, function 0: the target address
             // is written to offset 0xB8, then the value is read back through offset 0xBC. The
             // write must come first, because the read returns whatever the last written address
             // points at.
-            ols.WritePciConfigDword(0x00000000, 0xB8, value);
+            ols.WritePciConfigDword(0x00000000, 0xB8, address);
             return ols.ReadPciConfigDword(0x00000000, 0xBC);
         }
          /// <summary>
@@ -117,7 +117,7 @@ namespace Ryzen_DRAM_Calculator_1._5._0 {
 
         // Bit 11 of mr0 drives the GDM label and bit 10 drives the 1T/2T label.
         GDMbench.Text = ((mr0 & 0x00000800) >> 11) > 0 ? "Enabled" : "Disabled";
-        Preamble2Tbecnh.Text = ((mr0 & 0x00000400) >> 10) > 0 ? "2T" : "1T";
+        CommandRatebench.Text = ((mr0 & 0x00000400) >> 10) > 0 ? "2T" : "1T";
 
 
         tCLbench.Text = (timing_cas & 0x0000003F).ToString();
@@ -835,7 +835,7 @@ namespace Ryzen_DRAM_Calculator_1._5._0 {
         /// <summary>
         /// Empties every text box directly inside the parent.
         /// </summary>
-        public void ClearConrols(Control parent) {
+        public void ClearControls(Control parent) {
             foreach (Control control in parent.Controls) {
                 if (control is TextBox) {
                     control.Text = string.Empty;
@@ -847,7 +847,7 @@ namespace Ryzen_DRAM_Calculator_1._5._0 {
         /// Empties the calculated values, so a refused combination leaves no stale ones.
         /// </summary>
         public void ErrorClearGroupbox() {
-            ClearConrols(groupBox1);
+            ClearControls(groupBox1);
         }
 
 
@@ -855,9 +855,9 @@ namespace Ryzen_DRAM_Calculator_1._5._0 {
         /// Uses the current culture, so whether ',' or '.' counts as the decimal separator depends
         /// on locale.
         /// </summary>
-        public bool ConfirmNumeric(string Parse) {
+        public bool ConfirmNumeric(string text) {
             decimal decimalValue = 0;
-            if (Decimal.TryParse(Parse, out decimalValue)) {
+            if (Decimal.TryParse(text, out decimalValue)) {
                 return true;
             } else {
           
@@ -880,20 +880,20 @@ namespace Ryzen_DRAM_Calculator_1._5._0 {
             return;
         }
 
-        double npvCLK = double.Parse(Intel1.Text);
-        double ipv_ipvp = double.Parse(Intel2.Text) * 2000 / npvCLK;
+        double memoryClock = double.Parse(Intel1.Text);
+        double iolTime = double.Parse(Intel2.Text) * 2000 / memoryClock;
 
-        double result_oxyal = (8 * (1000 / npvCLK + 0.67) + ipv_ipvp) / (1000 / npvCLK);
+        double rtl = (8 * (1000 / memoryClock + 0.67) + iolTime) / (1000 / memoryClock);
         // The "#" format rounds to a whole number and gives an empty string for 0.
-        Intel3.Text = result_oxyal.ToString("#");
-        Intel4.Text = (npvCLK / 590).ToString("#");
+        Intel3.Text = rtl.ToString("#");
+        Intel4.Text = (memoryClock / 590).ToString("#");
         Intel5.Text = "21";
 
     }
 
 
     private void RTL_IOL_Clear(object sender, EventArgs e) {
-        ClearConrols(groupBox21);
+        ClearControls(groupBox21);
         Intel3.Text = "N/A";
         Intel4.Text = "N/A";
         Intel5.Text = "N/A";
@@ -931,7 +931,7 @@ namespace Ryzen_DRAM_Calculator_1._5._0 {
     
 
  private void VTTDDR_Clear_BTN(object sender, EventArgs e) {
-        ClearConrols(groupBox6);
+        ClearControls(groupBox6);
         metroLabelVTTDDRResult.Text = "N/A";
         metroLabel147.Text = "N/A";
         metroLabel145.Text = "N/A";
@@ -957,19 +957,19 @@ namespace Ryzen_DRAM_Calculator_1._5._0 {
             return;
         }
 
-        double VRAM = double.Parse(DRAMCALC.Text.Replace(',', '.'), CultureInfo.InvariantCulture);
+        double VTT = double.Parse(DRAMCALC.Text.Replace(',', '.'), CultureInfo.InvariantCulture);
 
         // Example: 0.675 gives 1.3515.
-        metroLabelDRAMVoltResult.Text = (VRAM * 2 + 0.0015) + "";
+        metroLabelDRAMVoltResult.Text = (VTT * 2 + 0.0015) + "";
 }
   
  private void DRAM_Clear_BTN(object sender, EventArgs e) {
-        ClearConrols(groupBox7);
+        ClearControls(groupBox7);
         metroLabelDRAMVoltResult.Text = "N/A";
     }
 
 private void TRFC_Clear_BTN(object sender, EventArgs e) { 
-        ClearConrols(groupBox13);
+        ClearControls(groupBox13);
         atrfc1.Text = "N/A";
         atrfc2.Text = "N/A";
         atrfc4.Text = "N/A";
@@ -993,18 +993,18 @@ private void TRFC_Calc_BTN(object sender, EventArgs e) {
         }
 
         double dblns = double.Parse(TRFC_NS.Text.Replace(',', '.'), CultureInfo.InvariantCulture);
-        double dbltrfc = double.Parse(TRFC_FREQ.Text.Replace(',', '.'), CultureInfo.InvariantCulture);
+        double dblfreq = double.Parse(TRFC_FREQ.Text.Replace(',', '.'), CultureInfo.InvariantCulture);
 
         // Example: 350 ns at 3200 gives 560. atrfc2 then gives 560 / 1.346, which rounds to 416,
         // and atrfc4 divides that again by 1.625, which rounds to 256.
-        atrfc1.Text = "" + Math.Round(dblns / 2000 * dbltrfc);
+        atrfc1.Text = "" + Math.Round(dblns / 2000 * dblfreq);
            
-               atrfc2.Text = "" + Math.Round(dblns / 2000 * dbltrfc / 1.346);
-               atrfc4.Text = "" + Math.Round(dblns / 2000 * dbltrfc / 1.346 / 1.625);
+               atrfc2.Text = "" + Math.Round(dblns / 2000 * dblfreq / 1.346);
+               atrfc4.Text = "" + Math.Round(dblns / 2000 * dblfreq / 1.346 / 1.625);
                // tREFI bounds are 15 and 60 times the rounded tRFC. Example: 560 gives 8400 and
                // 33600.
-               trefimin.Text = "" + Math.Round(dblns / 2000 * dbltrfc) * 15;
-               trefimax.Text = "" + Math.Round(dblns / 2000 * dbltrfc) * 60;
+               trefimin.Text = "" + Math.Round(dblns / 2000 * dblfreq) * 15;
+               trefimax.Text = "" + Math.Round(dblns / 2000 * dblfreq) * 60;
     }
 
     void metroTile9_Click(object sender, EventArgs e)												 
