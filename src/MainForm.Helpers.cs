@@ -38,9 +38,9 @@ namespace Ryzen_DRAM_Calculator_1._5._0 {
          /// </summary>
          public void DRAM_NAME() {
             try {
-                System.Management.ManagementObjectSearcher moSearcher = new System.Management.ManagementObjectSearcher("SELECT * FROM Win32_PhysicalMemory");
-                System.Management.ManagementObjectCollection moCollection = moSearcher.Get();
-                ManagementObject moFirst = System.Linq.Enumerable.FirstOrDefault(System.Linq.Enumerable.OfType<ManagementObject>(moCollection));
+                ManagementObjectSearcher moSearcher = new ManagementObjectSearcher("SELECT * FROM Win32_PhysicalMemory");
+                ManagementObjectCollection moCollection = moSearcher.Get();
+                ManagementObject moFirst = moCollection.OfType<ManagementObject>().FirstOrDefault();
 
                 var totalCapacity = 0UL;
                 foreach (ManagementObject item in moCollection) {
@@ -69,7 +69,7 @@ namespace Ryzen_DRAM_Calculator_1._5._0 {
         bool done = false;
             // A new driver instance is created on every call, and the previous field value is
             // overwritten.
-            ols = new OpenLibSys.Ols();
+            ols = new Ols();
 
             DRAM_NAME();    
 
@@ -181,8 +181,8 @@ namespace Ryzen_DRAM_Calculator_1._5._0 {
             MEMbench_RTC();
         }
 
-        OpenLibSys.Ols ols;
-        System.Diagnostics.PerformanceCounter modifiedCounter, standbyCoreCounter, standbyNormalCounter, standbyReserveCounter,
+        Ols ols;
+        PerformanceCounter modifiedCounter, standbyCoreCounter, standbyNormalCounter, standbyReserveCounter,
             freeCounter, availableCounter;
 
         public System.UInt64 ModifiedBytes { get; private set; }
@@ -200,13 +200,12 @@ namespace Ryzen_DRAM_Calculator_1._5._0 {
         /// </summary>
         public void MemoryInfo()
         {
-            Microsoft.VisualBasic.Devices.ComputerInfo computerInfo = new Microsoft.VisualBasic.Devices.ComputerInfo();
-            this.modifiedCounter = new System.Diagnostics.PerformanceCounter("Memory", "Modified Page List Bytes");
-            this.standbyCoreCounter = new System.Diagnostics.PerformanceCounter("Memory", "Standby Cache Core Bytes");
-            this.standbyNormalCounter = new System.Diagnostics.PerformanceCounter("Memory", "Standby Cache Normal Priority Bytes");
-            this.standbyReserveCounter = new System.Diagnostics.PerformanceCounter("Memory", "Standby Cache Reserve Bytes");
-            this.freeCounter = new System.Diagnostics.PerformanceCounter("Memory", "Free & Zero Page List Bytes");
-            this.availableCounter = new System.Diagnostics.PerformanceCounter("Memory", "Available Bytes");
+            this.modifiedCounter = new PerformanceCounter("Memory", "Modified Page List Bytes");
+            this.standbyCoreCounter = new PerformanceCounter("Memory", "Standby Cache Core Bytes");
+            this.standbyNormalCounter = new PerformanceCounter("Memory", "Standby Cache Normal Priority Bytes");
+            this.standbyReserveCounter = new PerformanceCounter("Memory", "Standby Cache Reserve Bytes");
+            this.freeCounter = new PerformanceCounter("Memory", "Free & Zero Page List Bytes");
+            this.availableCounter = new PerformanceCounter("Memory", "Available Bytes");
             this.Refresh();
         }
 
@@ -308,7 +307,7 @@ namespace Ryzen_DRAM_Calculator_1._5._0 {
 
 
             if (e.KeyChar == ',') {
-                if (((Control)BCLK).Text.IndexOf(',') != -1) {
+                if (BCLK.Text.IndexOf(',') != -1) {
                     e.Handled = true;
                 }
 
@@ -336,7 +335,7 @@ namespace Ryzen_DRAM_Calculator_1._5._0 {
 
 
             if (e.KeyChar == ',') {
-                if (((Control)TCLin).Text.IndexOf(',') != -1) {
+                if (TCLin.Text.IndexOf(',') != -1) {
                     e.Handled = true;
                 }
 
@@ -364,7 +363,7 @@ namespace Ryzen_DRAM_Calculator_1._5._0 {
 
 
             if (e.KeyChar == ',') {
-                if (((Control)TRCDWRin).Text.IndexOf(',') != -1) {
+                if (TRCDWRin.Text.IndexOf(',') != -1) {
                     e.Handled = true;
                 }
 
@@ -392,7 +391,7 @@ namespace Ryzen_DRAM_Calculator_1._5._0 {
 
 
             if (e.KeyChar == ',') {
-                if (((Control)TRCDRDin).Text.IndexOf(',') != -1) {
+                if (TRCDRDin.Text.IndexOf(',') != -1) {
                     e.Handled = true;
                 }
 
@@ -420,7 +419,7 @@ namespace Ryzen_DRAM_Calculator_1._5._0 {
 
 
             if (e.KeyChar == ',') {
-                if (((Control)TRPin).Text.IndexOf(',') != -1) {
+                if (TRPin.Text.IndexOf(',') != -1) {
                     e.Handled = true;
                 }
 
@@ -448,7 +447,7 @@ namespace Ryzen_DRAM_Calculator_1._5._0 {
 
 
             if (e.KeyChar == ',') {
-                if (((Control)TRASin).Text.IndexOf(',') != -1) {
+                if (TRASin.Text.IndexOf(',') != -1) {
                     e.Handled = true;
                 }
 
@@ -476,7 +475,7 @@ namespace Ryzen_DRAM_Calculator_1._5._0 {
 
 
             if (e.KeyChar == ',') {
-                if (((Control)TRCin).Text.IndexOf(',') != -1) {
+                if (TRCin.Text.IndexOf(',') != -1) {
                     e.Handled = true;
                 }
 
@@ -504,7 +503,7 @@ namespace Ryzen_DRAM_Calculator_1._5._0 {
 
 
             if (e.KeyChar == ',') {
-                if (((Control)TRFCin).Text.IndexOf(',') != -1) {
+                if (TRFCin.Text.IndexOf(',') != -1) {
                     e.Handled = true;
                 }
 
@@ -532,7 +531,7 @@ namespace Ryzen_DRAM_Calculator_1._5._0 {
 
 
             if (e.KeyChar == ',') {
-                if (((Control)TRRDSin).Text.IndexOf(',') != -1) {
+                if (TRRDSin.Text.IndexOf(',') != -1) {
                     e.Handled = true;
                 }
 
@@ -560,7 +559,7 @@ namespace Ryzen_DRAM_Calculator_1._5._0 {
 
 
             if (e.KeyChar == ',') {
-                if (((Control)TRRDLin).Text.IndexOf(',') != -1) {
+                if (TRRDLin.Text.IndexOf(',') != -1) {
                     e.Handled = true;
                 }
 
@@ -588,7 +587,7 @@ namespace Ryzen_DRAM_Calculator_1._5._0 {
 
 
             if (e.KeyChar == ',') {
-                if (((Control)TFAWin).Text.IndexOf(',') != -1) {
+                if (TFAWin.Text.IndexOf(',') != -1) {
                     e.Handled = true;
                 }
 
@@ -616,7 +615,7 @@ namespace Ryzen_DRAM_Calculator_1._5._0 {
 
 
             if (e.KeyChar == ',') {
-                if (((Control)DRAMCALC).Text.IndexOf(',') != -1) {
+                if (DRAMCALC.Text.IndexOf(',') != -1) {
                     e.Handled = true;
                 }
 
@@ -644,7 +643,7 @@ namespace Ryzen_DRAM_Calculator_1._5._0 {
 
 
             if (e.KeyChar == ',') {
-                if (((Control)VTTDDRCALC).Text.IndexOf(',') != -1) {
+                if (VTTDDRCALC.Text.IndexOf(',') != -1) {
                     e.Handled = true;
                 }
 

@@ -1389,7 +1389,7 @@ namespace Ryzen_DRAM_Calculator_1._5._0
 					// because the DDR transfer rate is twice the clock, so cycles = ns × frequency
 					// / 2000. For example, 10 ns at 3200 gives 16, and 9.1 ns at 3200 gives 14.56,
 					// which the int cast truncates to 14.
-					tCLns = (int)((double)tCLns / 2000.0 * frequency);
+					tCLns = (int)(tCLns / 2000.0 * frequency);
 					// Only a result of exactly 15 is raised to 16 for the displayed tCL. Other odd
 					// results such as 13 or 17 are shown as computed.
 					if (tCLns == 15.0)
@@ -1402,16 +1402,16 @@ namespace Ryzen_DRAM_Calculator_1._5._0
 					}
 					// This subtracts one cycle before truncating. For example, 10 ns at 3200 gives
 					// 16 − 1 = 15.
-					tRCDWRns = (int)((double)tRCDWRns / 2000.0 * frequency - 1.0);
+					tRCDWRns = (int)(tRCDWRns / 2000.0 * frequency - 1.0);
 					trcdwr.Text = tRCDWRns.ToString();
 					// Unlike the MT index 3 path, tRCDRD here gets no −1 and no 15→16 bump.
-					tRCDRDns = (int)((double)tRCDRDns / 2000.0 * frequency);
+					tRCDRDns = (int)(tRCDRDns / 2000.0 * frequency);
 					trcdrd.Text = tRCDRDns.ToString();
-					tRPns = (int)((double)tRPns / 2000.0 * frequency - 1.0);
+					tRPns = (int)(tRPns / 2000.0 * frequency - 1.0);
 					trp.Text = tRPns.ToString();
 					// This subtracts two cycles, truncates, then rounds an odd result up to even.
 					// For example, 22 ns at 3200 gives 35.2 − 2 = 33.2, then 33, then 34.
-					tRASns = (int)((double)tRASns / 2000.0 * frequency - 2.0);
+					tRASns = (int)(tRASns / 2000.0 * frequency - 2.0);
 					if (tRASns % 2.0 == 0.0)
 					{
 						tras.Text = tRASns.ToString();
@@ -1428,7 +1428,7 @@ namespace Ryzen_DRAM_Calculator_1._5._0
 						// With profile index 1, tRC is derived from the rounded tRAS plus tCL.
 						// With other profiles it is converted from tRCns, which still holds
 						// nanoseconds.
-						tRCns = (double)((int)(tRASns + tCLns));
+						tRCns = (int)(tRASns + tCLns);
 						if (tRCns % 2.0 == 0.0)
 						{
 							trc.Text = tRCns.ToString();
@@ -1602,7 +1602,7 @@ namespace Ryzen_DRAM_Calculator_1._5._0
 					}
 					// This uses the same cycle conversion as the MT index 2 path. Here every one
 					// of tCL, tRCD and tRP bumps an exact 15 to 16.
-					tCLns = (int)((double)tCLns / 2000.0 * frequency);
+					tCLns = (int)(tCLns / 2000.0 * frequency);
 					if (tCLns == 15.0)
 					{
 						tcl.Text = "16";
@@ -1611,7 +1611,7 @@ namespace Ryzen_DRAM_Calculator_1._5._0
 					{
 						tcl.Text = tCLns.ToString();
 					}
-					tRCDWRns = (int)((double)tRCDWRns / 2000.0 * frequency - 1.0);
+					tRCDWRns = (int)(tRCDWRns / 2000.0 * frequency - 1.0);
 					if (tRCDWRns == 15.0)
 					{
 						trcdwr.Text = "16";
@@ -1622,7 +1622,7 @@ namespace Ryzen_DRAM_Calculator_1._5._0
 					}
 					// Unlike the MT index 2 path, tRCDRD here also gets the −1 offset. For
 					// example, 11.25 ns at 3200 gives 18 − 1 = 17.
-					tRCDRDns = (int)((double)tRCDRDns / 2000.0 * frequency - 1.0);
+					tRCDRDns = (int)(tRCDRDns / 2000.0 * frequency - 1.0);
 					if (tRCDRDns == 15.0)
 					{
 						trcdrd.Text = "16";
@@ -1631,7 +1631,7 @@ namespace Ryzen_DRAM_Calculator_1._5._0
 					{
 						trcdrd.Text = tRCDRDns.ToString();
 					}
-					tRPns = (int)((double)tRPns / 2000.0 * frequency - 1.0);
+					tRPns = (int)(tRPns / 2000.0 * frequency - 1.0);
 					if (tRPns == 15.0)
 					{
 						trp.Text = "16";
@@ -1641,7 +1641,7 @@ namespace Ryzen_DRAM_Calculator_1._5._0
 						trp.Text = tRPns.ToString();
 					}
 					// For example, 22.5 ns at 3200 gives 36 − 2 = 34, which is even and kept.
-					tRASns = (int)((double)tRASns / 2000.0 * frequency - 2.0);
+					tRASns = (int)(tRASns / 2000.0 * frequency - 2.0);
 					if (tRASns % 2.0 == 0.0)
 					{
 						tras.Text = tRASns.ToString();
@@ -1653,7 +1653,7 @@ namespace Ryzen_DRAM_Calculator_1._5._0
 					}
 					// tRC here converts tRCns with a −2 offset and rounds to even. For example, 35
 					// ns at 3200 gives 56 − 2 = 54.
-					tRCns = (int)((double)tRCns / 2000.0 * frequency - 2.0);
+					tRCns = (int)(tRCns / 2000.0 * frequency - 2.0);
 					if (tRCns % 2.0 == 0.0)
 					{
 						trc.Text = tRCns.ToString();
