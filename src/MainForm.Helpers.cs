@@ -1,19 +1,12 @@
 using System;
-using System.Collections.Generic;
 using System.Data;
 using System.Diagnostics;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.Globalization;
-using System.IO.Compression;
 using System.Linq;
 using System.Management;
-using System.Runtime.Serialization.Formatters.Binary;
 using System.Windows.Forms;
-using Microsoft.Win32;
-using MetroFramework;
-using MetroFramework.Controls;
-using System.Windows.Forms.DataVisualization.Charting;
 using MetroFramework.Forms;
 using OpenLibSys;
 

@@ -1,11 +1,6 @@
 using System;
-using System.Management;
-using System.Security.Cryptography;
 using System.Windows.Forms;
-using MetroFramework;
-using MetroFramework.Controls;
 using MetroFramework.Forms;
-using Microsoft.VisualBasic;
 
 namespace Ryzen_DRAM_Calculator_1._5._0
 {
