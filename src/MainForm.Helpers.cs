@@ -86,7 +86,7 @@ namespace Ryzen_DRAM_Calculator_1._5._0 {
         ReadDword(0x50058U + channel);
         uint timing_cas = ReadDword(0x50204U + channel);
         uint timing_cycle_rc = ReadDword(0x50208U + channel);
-        uint timing_rrds_rrdl_faw = ReadDword(0x5020CU + channel);
+        uint timing_rrds_rrdl_rtp = ReadDword(0x5020CU + channel);
         uint timing_faw = ReadDword(0x50210U + channel);
         uint timing_wtrs_wtrl = ReadDword(0x50214U + channel);
         uint timing_wr = ReadDword(0x50218U + channel);
@@ -127,10 +127,10 @@ namespace Ryzen_DRAM_Calculator_1._5._0 {
         tras2.Text = ((timing_cas & 0x00007F00) >> 8).ToString();
         tRCbench.Text = (timing_cycle_rc & 0x000000FF).ToString();
         trc2.Text = (timing_cycle_rc & 0x000000FF).ToString();
-        tRRDSbench.Text = (timing_rrds_rrdl_faw & 0x0000001F).ToString();
-        trrds2.Text = (timing_rrds_rrdl_faw & 0x0000001F).ToString();
-        tRRDLbench.Text = ((timing_rrds_rrdl_faw & 0x00001F00) >> 8).ToString();
-        trrdl2.Text = ((timing_rrds_rrdl_faw & 0x00001F00) >> 8).ToString();
+        tRRDSbench.Text = (timing_rrds_rrdl_rtp & 0x0000001F).ToString();
+        trrds2.Text = (timing_rrds_rrdl_rtp & 0x0000001F).ToString();
+        tRRDLbench.Text = ((timing_rrds_rrdl_rtp & 0x00001F00) >> 8).ToString();
+        trrdl2.Text = ((timing_rrds_rrdl_rtp & 0x00001F00) >> 8).ToString();
         tFAWbench.Text = (timing_faw & 0x000000FF).ToString();
         tfaw2.Text = (timing_faw & 0x000000FF).ToString();
         tWTRSbench.Text = ((timing_wtrs_wtrl & 0x00001F00) >> 8).ToString();
@@ -148,8 +148,8 @@ namespace Ryzen_DRAM_Calculator_1._5._0 {
         trfc2.Text = (timing_rfc & 0x000007FF).ToString();
         tCWLbench.Text = (timing_wtrs_wtrl & 0x0000003F).ToString();
         tcwl2.Text = (timing_wtrs_wtrl & 0x0000003F).ToString();
-        tRTPbench.Text = ((timing_rrds_rrdl_faw & 0x1F000000) >> 24).ToString();
-        trtp2.Text = ((timing_rrds_rrdl_faw & 0x1F000000) >> 24).ToString();
+        tRTPbench.Text = ((timing_rrds_rrdl_rtp & 0x1F000000) >> 24).ToString();
+        trtp2.Text = ((timing_rrds_rrdl_rtp & 0x1F000000) >> 24).ToString();
         tRDWRbench.Text = ((timing_rdwr_wrrd & 0x1F00) >> 8).ToString();
         trdwr2.Text = ((timing_rdwr_wrrd & 0x1F00) >> 8).ToString();
         tWRRDbench.Text = (timing_rdwr_wrrd & 0x0F).ToString();
